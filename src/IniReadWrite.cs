@@ -21,8 +21,9 @@ namespace IniReadWriteOperate
             string skey = "";
             StringBuilder temp = new StringBuilder(255);
             // Passing an empty default lets the emptiness check below detect a missing key; values
-            // longer than 254 characters come back truncated.
-            int i = GetPrivateProfileString(section, key, "", temp, 255, strPath);
+            // that fill the buffer are read again into one twice as large.
+            int i, size = 255;
+            while ((i = GetPrivateProfileString(section, key, "", temp, size, strPath)) == size - 1) temp = new StringBuilder(size *= 2);
 
             skey = temp.ToString();
             // An empty buffer covers both a missing key and a key present with an empty value, so
