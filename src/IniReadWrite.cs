@@ -36,7 +36,7 @@ namespace IniReadWriteOperate
         public void WriteIni(string section, string key, string val)
         {
             // The Win32 return value is ignored, so a failed write goes unreported.
-            int i = WritePrivateProfileString(section, key, val, strPath);
+            WritePrivateProfileString(section, key, val, strPath);
         }
     }
 }
