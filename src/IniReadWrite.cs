@@ -22,8 +22,8 @@ namespace IniReadWriteOperate
             StringBuilder temp = new StringBuilder(255);
             // Passing an empty default lets the emptiness check below detect a missing key; values
             // that fill the buffer are read again into one twice as large.
-            int i, size = 255;
-            while ((i = GetPrivateProfileString(section, key, "", temp, size, strPath)) == size - 1) temp = new StringBuilder(size *= 2);
+            int size = 255;
+            while (GetPrivateProfileString(section, key, "", temp, size, strPath) == size - 1) temp = new StringBuilder(size *= 2);
 
             skey = temp.ToString();
             // An empty buffer covers both a missing key and a key present with an empty value, so
